@@ -1,0 +1,8 @@
+using System.Windows;
+
+namespace DORTETO
+{
+    public partial class App : Application
+    {
+    }
+}
