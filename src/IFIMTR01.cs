@@ -77,6 +77,11 @@ namespace DORTETO
         {
             // Both names must match exactly. FindWindow returns zero when no such window exists.
             IntPtr hwnd = MabuCommAPI.FindWindow("itcscw5", "QI03");
+            if (hwnd == IntPtr.Zero)
+            {
+                MessageBox.Show("Window QI03 not found; nothing was sent.");
+                return;
+            }
             IntPtr hwndChild = MabuCommAPI.FindWindowEx(hwnd, (IntPtr)0, "itcscw5", "BRUTLG");
 
             string sTest = "2222BRUTLG.QI03=1,23";
