@@ -82,14 +82,14 @@ namespace DORTETO
                 MessageBox.Show("Window QI03 not found; nothing was sent.");
                 return;
             }
-            IntPtr hwndChild = MabuCommAPI.FindWindowEx(hwnd, (IntPtr)0, "itcscw5", "BRUTLG");
+            IntPtr hwndChild = MabuCommAPI.FindWindowEx(hwnd, IntPtr.Zero, "itcscw5", "BRUTLG");
 
             string sTest = "2222BRUTLG.QI03=1,23";
 
             // 0x000C is WM_SETTEXT. SendMessage waits until the target window has handled it, so
             // the string buffer stays valid for the whole call.
-            MabuCommAPI.SendMessage(hwnd, (int)0x000C, IntPtr.Zero, sTest);
-            MabuCommAPI.SendMessage(hwndChild, (int)0x000C, IntPtr.Zero, sTest);
+            MabuCommAPI.SendMessage(hwnd, 0x000C, IntPtr.Zero, sTest);
+            MabuCommAPI.SendMessage(hwndChild, 0x000C, IntPtr.Zero, sTest);
         }
     }
 }
